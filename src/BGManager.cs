@@ -61,6 +61,7 @@ public class BGManager : MonoBehaviour {
 		_textObj = GameObject.Find("Date_GUIText");
 		_date = System.DateTime.Now;
 		_dateStr = _date.ToString("HH:mm");
+		_textObj.guiText.text = _dateStr;
 		
 		// Reading renderer.material gives this object its own material instance, so texture swaps
 		// affect only bg.
@@ -200,9 +201,8 @@ public class BGManager : MonoBehaviour {
 	//Determin the BG by using random 
 	void ChangeBGThemeRandom()
 	{
-		// Random.Range with ints excludes the upper bound, so only entries 0 to 9 of the 12-name
-		// array are picked.
-		int tempRand = Random.Range(0,10);
+		// Random.Range with ints excludes the upper bound, so every one of the 12 names can be picked.
+		int tempRand = Random.Range(0,bgTexture.Length);
 		Texture2D _BGTexture =  Resources.Load(bgTexture[tempRand]) as Texture2D;
 		bgMaterial.SetTexture("_MainTex",_BGTexture);
 	}

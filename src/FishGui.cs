@@ -94,6 +94,7 @@ public class FishGui : TouchManager {
 		_forManagerS	= gameObject.GetComponent<ForgroundManager>();
 		_highlight       = Resources.Load("highligh_sq") as Texture;
         _waterFX_gameObject  = GameObject.Find ("DaylightWater");
+        _dateTime            = GameObject.Find ("MainMenu_GUIElements").GetComponent<DateManager>();
 		_fishManagerS        = gameObject.GetComponent<FishManager>(); //get access to FishManager
 		// Shares the same list instance FishManager fills in its Awake, so FishManager's Awake
 		// must already have run for the list to hold all ten points.
@@ -131,13 +132,14 @@ public class FishGui : TouchManager {
     }
 
     /// <summary>
-    /// Builds a fish of the stored kind at every spawn point, even ones marked hidden.
+    /// Builds a fish of the stored kind at every spawn point and hides the ones marked hidden.
     /// </summary>
     void loadDefaultFishes () {
         for (int i = 0; i < 10; i++) { 
             spawn_script fishBody = _spawnPointList[i].GetComponent<spawn_script>(); //retreive fishbody scipt from spawn object
             fishBody.createFish(_fishtypeArr[i]); //create fish
             if (_fishShowingArr[i] == false) {
+                fishBody.enableFishBody(false);
             }
         }
     }
@@ -181,6 +183,7 @@ public class FishGui : TouchManager {
 		size200h = (int) (_h * 0.33f);
 
 		offSet			= (int) (_h * 0.02f);
+		loadDefaultFishes();
 	}
     #endregion
 
@@ -197,7 +200,9 @@ public class FishGui : TouchManager {
             _waterFX_gameObject.renderer.enabled = false;
         }
     }
-    void turnOffDateTime(bool condition) { }
+    void turnOffDateTime(bool condition) {
+        _dateTime.ShowTimeAndDate = condition;
+    }
     #endregion
 
     //MAIN
@@ -310,6 +315,8 @@ public class FishGui : TouchManager {
 		//button 6																//water effect setting 
 		isWaterFXON = GUI.Toggle(new Rect(offsetXLeft, offsetYLeft + 6 * menuBTN_h + 6 * offSet, menuBTN_w, menuBTN_h), isWaterFXON, mainMenuDescription[2]);
 		isDateShowing = GUI.Toggle(new Rect(offsetXLeft, offsetYLeft + 7 * menuBTN_h + 7 * offSet, menuBTN_w, menuBTN_h), isDateShowing,  mainMenuDescription[3]);
+		turnOffWaterFX(isWaterFXON);
+		turnOffDateTime(isDateShowing);
 
 		//create a box on right side client
 		GUI.Box(new Rect(offsetXRight , offsetYRight, size300, size90h), mainMenuDescription[4]);
@@ -422,9 +429,12 @@ public class FishGui : TouchManager {
 	}
 
 	public void hideLightingSetting () { //method to access from touch manager
-        
+        _lightManagerS.ShowShaftOfLight = false;
+        _mainMenuIsShowing = true;
 	}
     public void hideForSetting () {
+        _forManagerS.ShowBushSetting = false;
+        _mainMenuIsShowing = true;
     }
     #region TurnOn, turnOff Gui 
     //Methods to acces from touch manager

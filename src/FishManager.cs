@@ -39,6 +39,9 @@ public class FishManager : MonoBehaviour {
 		case "eleven": amountOfFishes        = 11; break;
 		case "twelve": amountOfFishes        = 12; break;
 		default: amountOfFishes = 3; break; }
+		// The fish of the first amountOfFishes spawn points show, the rest hide.
+		for(int i = 0; i < SpawnPoint.Count; i ++) {
+			SpawnPoint[i].GetComponent<spawn_script>().enableFishBody(i < amountOfFishes); }
 	}
 
 	/// <summary>
