@@ -5,7 +5,6 @@ namespace UnityEngine {
 	public class GUIRecord {
 		public string kind, text;
 		public Rect rect;
-		public override string ToString() => kind + " \"" + text + "\" " + rect;
 	}
 
 	public class Event {

@@ -29,7 +29,6 @@ namespace UnityEngine {
 		public float yMax => y + height;
 		// Max edges excluded.
 		public bool Contains(Vector2 p) => p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax;
-		public override string ToString() => string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0}, {1}, {2}, {3})", x, y, width, height);
 	}
 
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
