@@ -130,7 +130,7 @@ public static class Wallpaper {
 	/// rounding the corner inwards so a tap on it lands inside.
 	/// </summary>
 	static string topLeft(Rect r){
-		return rect(new Rect((float)Math.Ceiling(r.x), (float)Math.Ceiling(Screen.height - r.y - r.height), r.width, r.height));
+		return rect(new Rect(r.x, Screen.height - r.y - r.height, r.width, r.height));
 	}
 	static string rect(Rect r){
 		return string.Format(CultureInfo.InvariantCulture, "at {0} {1} size {2}x{3}", Math.Ceiling(r.x), Math.Ceiling(r.y), (int)r.width, (int)r.height);
