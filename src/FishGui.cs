@@ -249,7 +249,7 @@ public class FishGui : TouchManager {
 	private void CreatFishThumbsGUIBTN() {
 		int offsetW = 0;
 		
-		//56 thumbs ------------------------- 4 rows --------------------------------------
+		//57 thumbs ------------------------- 4 rows --------------------------------------
 		for(int i = 1; i < 16; i++) { //for 15 items in the first row  with for creating buttons
 			// The texture index passed on is the button's position in the grid, so it becomes the
 			// kind stored for the selected fish.
@@ -270,7 +270,7 @@ public class FishGui : TouchManager {
 			}
 		}
 
-		for(int i = 46; i < 57; i++) { //for 57 thumbs in the fourth row
+		for(int i = 46; i < 58; i++) { //for 57 thumbs in the fourth row
 			if ( GUI.Button(new Rect(offsetW + (i-46) * thumbWHalf, 3 * thumbH, thumbWHalf, thumbH), _fishTexArr[i-1] )) {
 				changeFishTopMenu(i-1);
 			}

@@ -169,27 +169,25 @@ public class TouchManager : MonoBehaviour {
 						// Example: width 1280 with ratio 0.048 gives (int)61.44 = 61.
 						MAIN_MENU[i].fontSize =  (int)(Screen.width * ratio);
 						
-						// The size flag is set only when the last entry is not index 7. When it is
-						// index 7, sizing repeats on every frame.
+						// The last entry resizes the backdrop and sets the size flag.
 						if(i == (MAIN_MENU.Length-1)){
 							if(i == 7){
 								// Entry 7 is 1.23 times larger. Example: 1280 * 0.05904 gives 75.
 								MAIN_MENU[i].fontSize =  (int)(Screen.width * (ratio * 1.23f));
-							}else{
-								GUITexture _dark_rect_set_newSize = _MG.dark_rect.GetComponent<GUITexture>();
-								
-								int newW = Screen.width;
-								// Scales the height by 1024/600. Example: 720 * 1024 / 600 = 1228,
-								// newY = -240, and for width 1280, newX = -256.
-								int newH = (Screen.height * 1024) / 600;
-								int newY = -(Screen.height/3);
-								int newX = -(newW/5);
-								
-								
-								_dark_rect_set_newSize.pixelInset = new Rect(newX,newY,newW,newH);
-								
-								IS_FONT_SIZE_SET_Main = true;
 							}
+							GUITexture _dark_rect_set_newSize = _MG.dark_rect.GetComponent<GUITexture>();
+							
+							int newW = Screen.width;
+							// Scales the height by 1024/600. Example: 720 * 1024 / 600 = 1228,
+							// newY = -240, and for width 1280, newX = -256.
+							int newH = (Screen.height * 1024) / 600;
+							int newY = -(Screen.height/3);
+							int newX = -(newW/5);
+							
+							
+							_dark_rect_set_newSize.pixelInset = new Rect(newX,newY,newW,newH);
+							
+							IS_FONT_SIZE_SET_Main = true;
 						}	
 						
 						
@@ -481,7 +479,7 @@ public class TouchManager : MonoBehaviour {
 	
 	/// <summary>
 	/// Editor-only counterpart of touchCanBeUsed, with the same routing. The difference is that the
-	/// main menu sizing here sets the flag on the last entry regardless of its index.
+	/// main menu sizing here leaves the dark backdrop as it is.
 	/// </summary>
 	private void insideUnityEditor(Vector3 cur) {
 		if(Application.isEditor){
