@@ -76,10 +76,10 @@ public class TouchManager : MonoBehaviour {
 		_x = "0";
 		_y = "0";
 		
-		xx= 0;
-		yy=0;
-		xxx=0;
-		yyy =0;
+		rawX= 0;
+		rawY=0;
+		touchX=0;
+		touchY =0;
 		
 		// Overrides the serialized ratio of 0.033 every time the scene starts.
 		ratio = 0.048f;
@@ -124,7 +124,7 @@ public class TouchManager : MonoBehaviour {
 		if(Application.isEditor){	
 			cur = Input.mousePosition;
 		}else{
-			cur = new Vector3(xxx,yyy,0);
+			cur = new Vector3(touchX,touchY,0);
 		}
 		else{
 			cur = Vector3.zero;
@@ -780,10 +780,10 @@ public class TouchManager : MonoBehaviour {
 	
 	
 	
-	float xx ;
-	float yy;
-	int xxx;
-	int yyy;
+	float rawX ;
+	float rawY;
+	int touchX;
+	int touchY;
 	
 	public void getTouchXY(string s){
 		
@@ -796,21 +796,21 @@ public class TouchManager : MonoBehaviour {
 	public void getTouchY(string s){
 		IS_TAPPED = true;
 		_y = s;
-		float.TryParse (_y, out yy);
+		float.TryParse (_y, out rawY);
 		
 		// Flips Y so it grows upward from the bottom edge, matching Input.mousePosition. Example:
-		// height 720 and raw y 100 give 620. If parsing fails, yy is 0 and the result is the full
+		// height 720 and raw y 100 give 620. If parsing fails, rawY is 0 and the result is the full
 		// height.
-		yyy = Screen.height - (int)yy;
+		touchY = Screen.height - (int)rawY;
 	}
 	
 	public void getTouchX(string s){
 		
 		_x = s;
-		// If parsing fails, xx is set to 0, so the tap lands on the left edge.
-		float.TryParse (_x, out xx);
+		// If parsing fails, rawX is set to 0, so the tap lands on the left edge.
+		float.TryParse (_x, out rawX);
 		
-		xxx = (int)xx;
+		touchX = (int)rawX;
 	}
 	
 	
@@ -822,8 +822,8 @@ public class TouchManager : MonoBehaviour {
 	
 	
 	
-	private int WidthAnd = 0;
-	private int heightand = 0;
+	private int widthAndroid = 0;
+	private int heightAndroid = 0;
 	
 	
 	/// <summary>
@@ -832,10 +832,10 @@ public class TouchManager : MonoBehaviour {
 	/// </summary>
 	void compareScreenRes(){
 		
-		if(WidthAnd >0 && heightand > 0){
-			if(WidthAnd > heightand){
+		if(widthAndroid >0 && heightAndroid > 0){
+			if(widthAndroid > heightAndroid){
 				_currentOrientation = ScreenAndroid.Landscape;
-			}else if(WidthAnd < heightand){
+			}else if(widthAndroid < heightAndroid){
 				_currentOrientation = ScreenAndroid.Portrait;
 			}
 		}
@@ -844,12 +844,12 @@ public class TouchManager : MonoBehaviour {
 	public void getSizeW(string w){
 		testT = w;
 		// int.Parse throws on non-numeric text, unlike the TryParse used for touch coordinates.
-		WidthAnd = int.Parse(w);
+		widthAndroid = int.Parse(w);
 	}
 	public void getSizeH(string h){
 		testT = h;
 		// The width message must come before this one, because the comparison runs only here.
-		heightand = int.Parse(h);
+		heightAndroid = int.Parse(h);
 		compareScreenRes();
 	}
 	
