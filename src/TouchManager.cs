@@ -139,7 +139,7 @@ public class TouchManager : MonoBehaviour {
 		// IS_TAPPED stays set for 0.5 s after the last tap that hit a button, then clears. If
 		// nothing was hit, lastTap is old, so the flag clears this same frame. Example: a hit at
 		// lastTap = 10.0 keeps the flag true at 10.3 and clears it at 10.5.
-		if(Time.time < lastTap + 0.5f) {
+		if(Time.time < lastTap + tap_rate) {
 			}
 		else IS_TAPPED = false;
 		
