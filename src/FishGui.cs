@@ -75,8 +75,8 @@ public class FishGui : TouchManager {
 	/// </summary>
 	private int[]  _fishtypeArr = new int[] {7, 3, 5, 6, 1, 2, 4, 7, 6, 3}; //default fish for first 10 spawn point
 	private int _fishNumThatIsSelected = 1;
-	private int fishThumbH = 141;
-	private int fishThumbW = 106;
+	private int fishThumbW = 141;
+	private int fishThumbH = 106;
     // >>>> Different app for different info (labels) <<<<<<<<<< 
 	private string[] mainMenuDescription =  new string[]{ "Fishes setting", 
 														  "Background setting", 
@@ -384,9 +384,7 @@ public class FishGui : TouchManager {
             if (Event.current.type.Equals(EventType.Repaint)) {
                 if( _fishNumThatIsSelected == i ) {
                     Graphics.DrawTexture(new Rect(i * (fishThumb_Wtop), menuBTN_h - 17, fishThumb_Wtop, thumbH), _highlight); }
-                // Width and height arguments take fishThumbH and fishThumbW in that order, giving
-                // a 141 by 106 image.
-                Graphics.DrawTexture(new Rect(i * (fishThumb_Wtop) + 40, menuBTN_h - 4, fishThumbH, fishThumbW), _fishTexArr[_fishtypeArr[i]]);
+                Graphics.DrawTexture(new Rect(i * (fishThumb_Wtop) + 40, menuBTN_h - 4, fishThumbW, fishThumbH), _fishTexArr[_fishtypeArr[i]]);
             }
 		}
 		GUI.EndScrollView();
