@@ -47,7 +47,7 @@ public class FishGui : TouchManager {
 	private int size143h;
 	private int size90h;
 	private int size50h;
-	private int thumbWHalf;
+	private int thumbWQuarter;
 	private int fishThumb_Wtop;
 	private int backBTN_offsetX;
 	private int backBTN_offsetY;
@@ -173,7 +173,7 @@ public class FishGui : TouchManager {
 		size143h		= (int) (_h * 0.24f);
 		size90h 		= (int) (_h * 0.15f);
 
-		thumbWHalf 		= (int) (thumbW * 0.25f);
+		thumbWQuarter 	= (int) (thumbW * 0.25f);
 		fishThumb_Wtop 	= (int) (thumbW * 0.3f);
 		size50h	 		= (int)	(_h * 0.09);
 
@@ -190,7 +190,7 @@ public class FishGui : TouchManager {
     // Update is called once per frame
     void Update () {}
 
-    #region Wayters and Date
+    #region Water and Date
     void turnOffWaterFX(bool condition) {
         // Only writes the renderer flag when it differs from the requested state.
         if (_waterFX_gameObject != null && condition == true && !_waterFX_gameObject.renderer.enabled) {
@@ -234,7 +234,7 @@ public class FishGui : TouchManager {
 		                                                 Screen.width/2, (int) (Screen.height/2.2f)),
 		                                                 scrollViewVector, 
 		                                                 new Rect(0 , 0, 
-		                                                          15 * thumbWHalf, 4*thumbH)); 
+		                                                          15 * thumbWQuarter, 4*thumbH)); 
 
 		CreatFishThumbsGUIBTN(); // show fishes thumb
 		GUI.EndScrollView();
@@ -253,25 +253,25 @@ public class FishGui : TouchManager {
 		for(int i = 1; i < 16; i++) { //for 15 items in the first row  with for creating buttons
 			// The texture index passed on is the button's position in the grid, so it becomes the
 			// kind stored for the selected fish.
-			if ( GUI.Button(new Rect(offsetW + (i-1) * thumbWHalf, 0, thumbWHalf, thumbH), _fishTexArr[i-1] )) {
+			if ( GUI.Button(new Rect(offsetW + (i-1) * thumbWQuarter, 0, thumbWQuarter, thumbH), _fishTexArr[i-1] )) {
 				changeFishTopMenu(i-1);
 			}
 		}
 
 		for(int i = 16; i < 31; i++) { //for 30 thumbs in the second row
-			if ( GUI.Button(new Rect(offsetW + (i-16) * thumbWHalf, thumbH, thumbWHalf, thumbH), _fishTexArr[i-1] )) {
+			if ( GUI.Button(new Rect(offsetW + (i-16) * thumbWQuarter, thumbH, thumbWQuarter, thumbH), _fishTexArr[i-1] )) {
 				changeFishTopMenu(i-1);
 			}
 		}
 
 		for(int i = 31; i < 46; i++) { //for 46 thumbs in the third row
-			if ( GUI.Button(new Rect(offsetW + (i-31) * thumbWHalf, 2 * thumbH, thumbWHalf, thumbH), _fishTexArr[i-1] )) {
+			if ( GUI.Button(new Rect(offsetW + (i-31) * thumbWQuarter, 2 * thumbH, thumbWQuarter, thumbH), _fishTexArr[i-1] )) {
 				changeFishTopMenu(i-1);
 			}
 		}
 
 		for(int i = 46; i < 58; i++) { //for 57 thumbs in the fourth row
-			if ( GUI.Button(new Rect(offsetW + (i-46) * thumbWHalf, 3 * thumbH, thumbWHalf, thumbH), _fishTexArr[i-1] )) {
+			if ( GUI.Button(new Rect(offsetW + (i-46) * thumbWQuarter, 3 * thumbH, thumbWQuarter, thumbH), _fishTexArr[i-1] )) {
 				changeFishTopMenu(i-1);
 			}
 		}
