@@ -94,9 +94,8 @@ class BackGround_MenuManager : MonoBehaviour {
 		}
 		// The back button is scaled from its current inset, so each call compounds; 1.2 wide
 		// screens, 0.76 otherwise.
-		int _sw = Screen.width;
 		bool IsHigher1280 = false;
-		if(_sw>1280){
+		if(Screen.width>1280){
 			IsHigher1280 = true;
 		}
 		
@@ -127,8 +126,7 @@ class BackGround_MenuManager : MonoBehaviour {
 		// Indices at or above TouchManager.NumOfBGAvailable are ignored, so locked wallpapers
 		// can't be chosen.
 		if(_num < TouchManager.NumOfBGAvailable){
-			int temp = _num + 1;
-			_bgManager.ChangeBGTheme(temp);
+			_bgManager.ChangeBGTheme(_num + 1);
 		}
 	}
 	
