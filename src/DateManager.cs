@@ -18,10 +18,10 @@ public class DateManager : MonoBehaviour {
 	
 	PersianCalendar _per;
 	System.DateTime _todayDate;
-	int _persionDay;
-	int _persionMonth;
-	int _persionYear;
-	System.DayOfWeek _persionWeekDay;
+	int _persianDay;
+	int _persianMonth;
+	int _persianYear;
+	System.DayOfWeek _persianWeekDay;
 	System.DayOfWeek current_randDay;
 	bool got_Today;
 	
@@ -37,10 +37,10 @@ public class DateManager : MonoBehaviour {
 		//===Get Time
 		_per = new PersianCalendar();
 		_todayDate = System.DateTime.Today;
-		_persionDay = _per.GetDayOfMonth(_todayDate);//get day
-		_persionMonth = _per.GetMonth(_todayDate);//get month
-		_persionYear = _per.GetYear(_todayDate);//get year
-		_persionWeekDay = _per.GetDayOfWeek(_todayDate);//get day of week
+		_persianDay = _per.GetDayOfMonth(_todayDate);//get day
+		_persianMonth = _per.GetMonth(_todayDate);//get month
+		_persianYear = _per.GetYear(_todayDate);//get year
+		_persianWeekDay = _per.GetDayOfWeek(_todayDate);//get day of week
 		_mainMenu_S = GameObject.Find("MainMenu_GUIElements").GetComponent<Main_MenuManager>();
 		string _curLan = Application.systemLanguage.ToString();
 		Debug.Log("_curLan"+_curLan);
