@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class BGManager : MonoBehaviour {
 	public GameObject bg;
-	Transform _transfor_bg;
+	Transform _transform_bg;
 	float scaleX ;
 	float scaleY ;
 	float scaleZ;
@@ -67,11 +67,11 @@ public class BGManager : MonoBehaviour {
 		// affect only bg.
 		bgMaterial = bg.renderer.material;
 		Screen.orientation = ScreenOrientation.LandscapeLeft;//lockdown orientation
-		_transfor_bg = bg.transform;
+		_transform_bg = bg.transform;
 		// Original scale is cached before any animation changes it.
-		scaleX = _transfor_bg.localScale.x;
-		scaleY = _transfor_bg.localScale.y;
-		scaleZ = _transfor_bg.localScale.z;
+		scaleX = _transform_bg.localScale.x;
+		scaleY = _transform_bg.localScale.y;
+		scaleZ = _transform_bg.localScale.z;
 	}
 	void  changTest() {
 		ChangeBGTheme("two");
